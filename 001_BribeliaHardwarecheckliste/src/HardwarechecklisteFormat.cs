@@ -1,0 +1,8 @@
+namespace Bribelia.Hardwarecheckliste
+{
+    public enum HardwarechecklisteFormat
+    {
+        XML,
+        HTML
+    }
+}

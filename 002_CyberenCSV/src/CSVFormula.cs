@@ -149,7 +149,9 @@ namespace Cyberen.CSV
                     IEnumerable<ICSVValue> args = Evaluate(formula.Substring(i+1,j-i-2),table);
                     if(func != null)
                     {
-                        stack.Push(func(args));
+                        // args lists the topmost value first, so it is reversed to hand the
+                        // function its arguments in the order they are written.
+                        stack.Push(func(args.Reverse()));
                     }
                     else
                     {

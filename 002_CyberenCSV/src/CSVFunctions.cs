@@ -34,7 +34,7 @@ namespace Cyberen.CSV
                     // Each argument is first tried as a plain number, then as a reference to a
                     // number cell.
                     CSVNumber i = vi as CSVNumber;
-                    if(i!=null) 
+                    if(!(i is null)) 
                     {
                         d += i;
                         continue;
@@ -44,7 +44,7 @@ namespace Cyberen.CSV
                     if(r!=null)
                     {
                         CSVNumber num = r.Value as CSVNumber;
-                        if(num!=null)
+                        if(!(num is null))
                         {
                             d += num;
                             continue;
@@ -75,7 +75,7 @@ namespace Cyberen.CSV
                 }
                 
                 CSVNumber d = args.First() as CSVNumber;
-                if(d != null)
+                if(!(d is null))
                 {
                     return (CSVNumber)Math.Sqrt(d);
                 }
@@ -84,7 +84,7 @@ namespace Cyberen.CSV
                 if(v != null)
                 {
                     CSVNumber num = v.Value as CSVNumber;
-                    if(num != null)
+                    if(!(num is null))
                     {
                         return (CSVNumber)Math.Sqrt(num);
                     }
@@ -104,7 +104,7 @@ namespace Cyberen.CSV
                 CSVNumber p = null;
                 
                 CSVNumber d = args.First() as CSVNumber; 
-                if(d != null)
+                if(!(d is null))
                 {
                     b = d;
                 }
@@ -114,7 +114,7 @@ namespace Cyberen.CSV
                     if(v != null)
                     {
                         CSVNumber num = v.Value as CSVNumber; 
-                        if(num != null)
+                        if(!(num is null))
                         {
                             b = num;
                         }
@@ -132,7 +132,7 @@ namespace Cyberen.CSV
                 // Skip(1).First() reads the second argument; the count check above guarantees it
                 // exists.
                 CSVNumber e = args.Skip(1).First() as CSVNumber;
-                if(e != null)
+                if(!(e is null))
                 {
                     p = e;
                 }
@@ -142,7 +142,7 @@ namespace Cyberen.CSV
                     if(v != null)
                     {
                         CSVNumber num = v.Value as CSVNumber; 
-                        if(num != null)
+                        if(!(num is null))
                         {
                             p = num;
                         }
@@ -170,7 +170,7 @@ namespace Cyberen.CSV
                 CSVNumber p = null;
                 
                 CSVNumber d = args.First() as CSVNumber; 
-                if(d != null)
+                if(!(d is null))
                 {
                     b = d;
                 }
@@ -180,7 +180,7 @@ namespace Cyberen.CSV
                     if(v != null)
                     {
                         CSVNumber num = v.Value as CSVNumber; 
-                        if(num != null)
+                        if(!(num is null))
                         {
                             b = num;
                         }
@@ -196,7 +196,7 @@ namespace Cyberen.CSV
                 }
                 
                 CSVNumber e = args.Skip(1).First() as CSVNumber;
-                if(e != null)
+                if(!(e is null))
                 {
                     p = e;
                 }
@@ -206,7 +206,7 @@ namespace Cyberen.CSV
                     if(v != null)
                     {
                         CSVNumber num = v.Value as CSVNumber; 
-                        if(num != null)
+                        if(!(num is null))
                         {
                             p = num;
                         }
@@ -234,7 +234,7 @@ namespace Cyberen.CSV
                 }
                 
                 CSVNumber d = args.First() as CSVNumber;
-                if(d != null)
+                if(!(d is null))
                 {
                     // The number is cast to ushort, so only values from 0 to 65535 map to one
                     // UTF-16 character.
@@ -245,7 +245,7 @@ namespace Cyberen.CSV
                 if(v != null)
                 {
                     CSVNumber num = v.Value as CSVNumber;
-                    if(num != null)
+                    if(!(num is null))
                     {
                         return new CSVText("" + (char)( (ushort)num));
                     }

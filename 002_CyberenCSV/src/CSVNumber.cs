@@ -2,7 +2,7 @@ using System;
 
 namespace Cyberen.CSV
 {
-    public class CSVNumber : ICSVValue
+    public class CSVNumber : ICSVValue, IComparable
     {
         /// <summary>
         /// Every conversion stores into this one decimal, so integers keep exact value, while float
@@ -269,6 +269,18 @@ namespace Cyberen.CSV
             // This hash comes from the decimal, so it agrees with Equals for values that differ
             // only in scale.
             return _Value.GetHashCode();
+        }
+        /// <summary>
+        /// Numbers order by their value, which lets MIN and MAX compare them. Anything that is not
+        /// a CSVNumber cannot be ordered against a number and throws ArgumentException.
+        /// </summary>
+        public int CompareTo(object obj)
+        {
+            if(!(obj is CSVNumber casted))
+            {
+                throw new ArgumentException("Object is not a CSVNumber.", nameof(obj));
+            }
+            return _Value.CompareTo(casted._Value);
         }
 
         #region (Arthimetic)

@@ -7,7 +7,7 @@ namespace Bribelia.Hardwarecheckliste
     {
         public static string FromDate(DateTime date, int counter = 1)
         {
-            // Year letter is 'A' for 2001, so 2026 gives '['; counter above 999 widens past three
+            // Year letter is 'A' for 2001, so 2026 gives 'Z' and 2027 '['; counter above 999 widens past three
             // digits. Example: 5 March 2003, counter 7 gives C0305007.
             return $"{(char) ('A' + (date.Year - 2001))}{date.Month:00}{date.Day:00}{counter:000}";
         }

@@ -22,7 +22,6 @@ namespace Bribelia.Hardwarecheckliste
 			var appData = new DirectoryInfo(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Bribelia Hardwarecheckliste"));
 
 			var csvFile = new FileInfo(Path.Combine(appData.FullName, "Artikelnummern.csv"));
-			var csvServer = new FileInfo(Path.Combine(DataPath.FullName, "Artikelnummern.csv"));
 
 			Artikelliste = new List<Artikel>();
 
@@ -45,10 +44,13 @@ namespace Bribelia.Hardwarecheckliste
 				}
 			}
 
+			// The data folder from Settings.xml, a shared folder for example, holds the master copy.
+			var csvServer = new FileInfo(Path.Combine(DataPath.FullName, "Artikelnummern.csv"));
+
 			if (csvServer.Exists)
 			{
 				if (!csvFile.Exists || csvFile.LastWriteTime < csvServer.LastWriteTime)
-					csvServer.CopyTo(csvFile.FullName, true);
+					csvFile = csvServer.CopyTo(csvFile.FullName, true);
 			}
 
 			if (csvFile.Exists)

@@ -129,6 +129,7 @@ namespace Tests
         {
             Assert.Equal("8", Evaluate("=POW(2;3)").ToString());
             Assert.Equal("3", Evaluate("=NROOT(27;3)").ToString());
+            Assert.Equal("8", Evaluate("=POW(1+1;3)").ToString());
 
             CSVTable table = new CSVTable();
             table.Functions["FIRST"] = args => args.First();

@@ -169,6 +169,13 @@ namespace Cyberen.CSV
                         stack.Push(Internals.ParseToken(op.ToString(),true,table));
                         op.Clear();
                     }
+                    // the argument ends here, so its pending operators are applied to it
+                    while(ops.Count > 0)
+                    {
+                        ICSVValue right = stack.Pop();
+                        ICSVValue left = stack.Pop();
+                        stack.Push(ApplyOperator(left,right,ops.Pop()));
+                    }
                 }
                 else if(formula[i] == '+')
                 {

@@ -74,7 +74,7 @@ namespace Tests
 
         private static string Datei(string seriennummer, string endung)
         {
-            return Path.Combine(DataFolder, seriennummer + endung);
+            return Path.Combine(DataFolder, seriennummer.EscapeFilename() + endung);
         }
 
         /// <summary>
@@ -160,11 +160,23 @@ namespace Tests
         public void NeueHardwarecheckliste_CountsOnlyTodaysSerialNumbers()
         {
             DateTime heute = DateTime.Today;
-            foreach (string name in new[] { PCSeriennummer.FromDate(heute, 4), PCSeriennummer.FromDate(heute, 2), PCSeriennummer.FromDate(heute.AddDays(-1), 9), "Notizen", "Z1399001" })
+            foreach (string name in new[] { PCSeriennummer.FromDate(heute, 4), PCSeriennummer.FromDate(heute, 2), PCSeriennummer.FromDate(heute.AddDays(-1), 9), "Notizen", "50% Rabatt", "Z1399001" })
                 File.WriteAllText(Datei(name, ".xml"), "");
             File.WriteAllText(Datei(PCSeriennummer.FromDate(heute, 7), ".html"), "");
 
             Assert.Equal(PCSeriennummer.FromDate(heute, 5), this.NeueCheckliste().Hardwarecheckliste.Seriennummer);
+
+            // After 'Z' (2026) the year character goes on with '[' and '\', which file names write as %5c.
+            foreach (DateTime tag in new[] { new DateTime(2026, 12, 14), new DateTime(2027, 1, 4), new DateTime(2028, 1, 4) })
+            {
+                int zaehler;
+                Assert.Equal(tag, PCSeriennummer.ToDate(PCSeriennummer.FromDate(tag, 12), out zaehler));
+                Assert.Equal(12, zaehler);
+            }
+            DateTime tag2028 = new DateTime(2028, 2, 29);
+            File.WriteAllText(Datei(PCSeriennummer.FromDate(tag2028, 3), ".xml"), "");
+            Assert.True(File.Exists(Path.Combine(DataFolder, "%5c0229003.xml")));
+            Assert.Equal(4, typeof(HardwarechecklistEditor).GetMethod("NaechsterZaehler", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { tag2028 }));
         }
 
         [Fact]
@@ -252,13 +264,13 @@ namespace Tests
             Click(editor, "Speichern");
 
             Assert.False(editor.HasUnsavedChanges);
-            Hardwarecheckliste geladen = Hardwarecheckliste.Load(Datei("PC%2f1", ".xml"));
+            Hardwarecheckliste geladen = Hardwarecheckliste.Load(Datei("PC/1", ".xml"));
             Assert.Equal(new[] { "PC/1", "TESTER", "Müller GmbH" }, new[] { geladen.Seriennummer, geladen.Assemblierer, geladen.Kunde });
             Assert.Equal(DateTime.Today, geladen.Assemblierungsdatum);
             Assert.Equal(new[] { "20001", "RAM", "Kingston", "Fury 16GB", "SN-4711" }, geladen.Hardware.Select(h => new[] { h.Artikelnr, h.Kategorie, h.Hersteller, h.Modell, h.Seriennummer }).Single());
             Assert.Equal("Windows 11 Pro (P/K: ABCDE-12345)", geladen.Software.Single().ToString());
 
-            string html = File.ReadAllText(Datei("PC%2f1", ".html"));
+            string html = File.ReadAllText(Path.Combine(DataFolder, "PC%2f1.html"));
             foreach (string wert in new[] { "PC/1", "TESTER", DateTime.Today.ToString("dd.MM.yyyy"), "Müller GmbH", "20001", "Kingston", "Fury 16GB", "SN-4711", "Windows 11 Pro", "ABCDE-12345" })
                 Assert.Contains(wert, html);
         }
@@ -278,7 +290,7 @@ namespace Tests
             this.Toolbar("HardwarechecklisteBearbeiten");
             BrowseHardwarecheckliste browse = this.Main.MdiChildren.OfType<BrowseHardwarecheckliste>().Single();
             ListBox liste = Find<ListBox>(browse, "Checklisten");
-            Assert.Equal(new[] { erste, zweite }, liste.Items.Cast<string>());
+            Assert.Equal(new[] { erste.EscapeFilename(), zweite.EscapeFilename() }, liste.Items.Cast<string>());
 
             Click(browse, "Oeffnen");
             Assert.Empty(this.Main.MdiChildren.OfType<HardwarechecklistEditor>());

@@ -47,13 +47,14 @@ namespace Bribelia.Hardwarecheckliste
         {
             Hardwarecheckliste checkliste = new Hardwarecheckliste();
             checkliste.Seriennummer = PCSeriennummer.FromDate(DateTime.Today, NaechsterZaehler(DateTime.Today));
-            checkliste.Assemblierungsdatum = PCSeriennummer.ToDate(checkliste.Seriennummer);
+            checkliste.Assemblierungsdatum = DateTime.Today;
             return checkliste;
         }
 
         /// <summary>
-        /// One above the highest counter among the checklists of that day saved in the data folder;
-        /// file names that are not serial numbers are passed over.
+        /// One above the highest counter among the checklists of that day saved in the data folder,
+        /// read from the file names with EscapeFilename's %xx undone; names that are not serial
+        /// numbers are passed over.
         /// </summary>
         private static int NaechsterZaehler(DateTime datum)
         {
@@ -63,7 +64,7 @@ namespace Bribelia.Hardwarecheckliste
                 try
                 {
                     int zaehler;
-                    if (PCSeriennummer.ToDate(Path.GetFileNameWithoutExtension(file.Name), out zaehler) == datum.Date)
+                    if (PCSeriennummer.ToDate(Uri.UnescapeDataString(Path.GetFileNameWithoutExtension(file.Name)), out zaehler) == datum.Date)
                         hoechster = Math.Max(hoechster, zaehler);
                 }
                 catch (FormatException) { }

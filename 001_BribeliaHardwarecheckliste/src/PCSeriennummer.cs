@@ -14,8 +14,9 @@ namespace Bribelia.Hardwarecheckliste
 
         public static DateTime ToDate(string sn, out int counter)
         {
-            // Unanchored, so a match anywhere inside a longer string is accepted.
-            Match match = Regex.Match(sn, @"([A-Z])([0-9]{2})([0-9]{2})([0-9]{3})");
+            // Unanchored, so a match anywhere inside a longer string is accepted. The year character
+            // is any from 'A' (2001) on, as FromDate writes it.
+            Match match = Regex.Match(sn, @"([A-\uFFFF])([0-9]{2})([0-9]{2})([0-9]{3})");
             if (!match.Success)
             {
                 throw new FormatException("Ungültiges Seriennummerformat.");

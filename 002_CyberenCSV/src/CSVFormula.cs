@@ -82,6 +82,20 @@ namespace Cyberen.CSV
         }
         
         /// <summary>
+        /// Remaining operators are applied from the top of the stack down, so later operators
+        /// bind first among those still pending.
+        /// </summary>
+        private static void ApplyPendingOperators(Stack<ICSVValue> stack, Stack<Operator> ops)
+        {
+            while(ops.Count > 0)
+            {
+                ICSVValue right = stack.Pop();
+                ICSVValue left = stack.Pop();
+                stack.Push(ApplyOperator(left,right,ops.Pop()));
+            }
+        }
+        
+        /// <summary>
         /// This is a shunting-yard pass over one expression with ';' separating arguments. It
         /// returns every value left on the stack, topmost first, and recurses for parenthesised
         /// text.
@@ -170,12 +184,7 @@ namespace Cyberen.CSV
                         op.Clear();
                     }
                     // the argument ends here, so its pending operators are applied to it
-                    while(ops.Count > 0)
-                    {
-                        ICSVValue right = stack.Pop();
-                        ICSVValue left = stack.Pop();
-                        stack.Push(ApplyOperator(left,right,ops.Pop()));
-                    }
+                    ApplyPendingOperators(stack,ops);
                 }
                 else if(formula[i] == '+')
                 {
@@ -322,14 +331,7 @@ namespace Cyberen.CSV
                 stack.Push(Internals.ParseToken(op.ToString(),true,table));
             }
             
-            // Remaining operators are applied from the top of the stack down, so later operators
-            // bind first among those still pending.
-            while(ops.Count > 0)
-            {
-                ICSVValue right = stack.Pop();
-                ICSVValue left = stack.Pop();
-                stack.Push(ApplyOperator(left,right,ops.Pop()));
-            }
+            ApplyPendingOperators(stack,ops);
             
             // Stack.ToArray lists items from top to bottom, so element 0 is the most recently
             // pushed value.

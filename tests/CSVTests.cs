@@ -17,7 +17,7 @@ namespace Tests
         [Fact]
         public void Load_ReadsQuotesLineBreaksAndFormulaArgumentsFromFileStreamAndReader()
         {
-            string csv = "a;\"b;\"\"c\"\"\";=SUM(1;2)\n\"x\ny\";3\n";
+            string csv = "a;\"b;\"\"c\"\"\";=SUM(1;2)\n\"x\ny\";\"\";1.5\n";
             string file = Path.GetTempFileName();
             File.WriteAllText(file, csv);
             CSVTable fromFile = CSVTable.Load(file, ';');
@@ -32,7 +32,9 @@ namespace Tests
                 Assert.IsType<CSVFormula>(table[1, 3]);
                 Assert.Equal("=SUM(1;2)", table[1, 3].ToString());
                 Assert.Equal("x" + Environment.NewLine + "y", table[2, 1].ToString());
-                Assert.IsType<CSVNumber>(table[2, 2]);
+                Assert.Equal("", table[2, 2].ToString());
+                Assert.IsType<CSVNumber>(table[2, 3]);
+                Assert.Equal("1.5", table[2, 3].ToString());
                 Assert.Equal(2, table.RowCount);
                 Assert.Equal(3, table.ColumnCount);
             }
@@ -85,8 +87,8 @@ namespace Tests
         {
             CSVTable table = CSVTable.LoadString("1;\"a;b\";=A1+1\n\"say \"\"hi\"\"\"", ';');
 
-            Assert.Equal("1;\"a;b\";=A1+1" + Environment.NewLine + "say \"\"hi\"\";;", table.ToString());
-            Assert.Equal("1;\"a;b\";2" + Environment.NewLine + "say \"\"hi\"\";;", table.ToString(true));
+            Assert.Equal("1;\"a;b\";=A1+1" + Environment.NewLine + "\"say \"\"hi\"\"\";;", table.ToString());
+            Assert.Equal("1;\"a;b\";2" + Environment.NewLine + "\"say \"\"hi\"\"\";;", table.ToString(true));
             Assert.Equal("", new CSVTable().ToString());
         }
 
@@ -110,9 +112,10 @@ namespace Tests
         }
 
         [Fact]
-        public void Formula_OperatorRankIsTheDeclarationOrder()
+        public void Formula_OperatorsOfOneRankApplyLeftToRight()
         {
-            Assert.Equal("2", Evaluate("=8/2*2").ToString());
+            Assert.Equal("8", Evaluate("=8/2*2").ToString());
+            Assert.Equal("5", Evaluate("=10-2*3+1").ToString());
         }
 
         [Fact]
@@ -169,6 +172,9 @@ namespace Tests
             Assert.Equal(7, (int)a);
             Assert.Equal("7x", a.Add(new CSVText("x")).ToString());
             Assert.Equal("1.5", new CSVNumber(1.5).ToString());
+            CSVNumber c = a;
+            c++;
+            Assert.Equal(new[] { 7m, 8m }, new[] { (decimal)a, (decimal)c });
 
             CSVDate date = new CSVDate(86400m);
             Assert.Equal(new DateTime(1970, 1, 2), date.Value);

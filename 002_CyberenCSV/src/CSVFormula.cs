@@ -12,8 +12,9 @@ namespace Cyberen.CSV
     {
         /// <summary>
         /// Declaration order sets operator rank: a pending operator is applied first when it
-        /// compares greater than or equal to the new one. Reordering these members changes
-        /// precedence.
+        /// compares greater than or equal to the new one's rank. Add and Subtract share a rank, as
+        /// do Divide, Modulus and Multiply, whose lowest member each branch compares with, so
+        /// operators of one rank apply left to right. Reordering these members changes precedence.
         /// </summary>
         private enum Operator
         {
@@ -193,8 +194,8 @@ namespace Cyberen.CSV
                         stack.Push(Internals.ParseToken(op.ToString(),true,table));
                         op.Clear();
                     }
-                    // apply a pending operator of equal or higher rank first
-                    if(ops.Count > 0 && ops.Peek() >= Operator.Add)
+                    // apply every pending operator of equal or higher rank first
+                    while(ops.Count > 0 && ops.Peek() >= Operator.Add)
                     {
                         // A leading operator such as "-5" has fewer than two operands, so Pop
                         // throws InvalidOperationException.
@@ -211,8 +212,8 @@ namespace Cyberen.CSV
                         stack.Push(Internals.ParseToken(op.ToString(),true,table));
                         op.Clear();
                     }
-                    // apply a pending operator of equal or higher rank first
-                    if(ops.Count > 0 && ops.Peek() >= Operator.Subtract)
+                    // apply every pending operator of equal or higher rank first
+                    while(ops.Count > 0 && ops.Peek() >= Operator.Add)
                     {
                         ICSVValue right = stack.Pop();
                         ICSVValue left = stack.Pop();
@@ -227,8 +228,8 @@ namespace Cyberen.CSV
                         stack.Push(Internals.ParseToken(op.ToString(),true,table));
                         op.Clear();
                     }
-                    // apply a pending operator of equal or higher rank first
-                    if(ops.Count > 0 && ops.Peek() >= Operator.Multiply)
+                    // apply every pending operator of equal or higher rank first
+                    while(ops.Count > 0 && ops.Peek() >= Operator.Divide)
                     {
                         ICSVValue right = stack.Pop();
                         ICSVValue left = stack.Pop();
@@ -243,8 +244,8 @@ namespace Cyberen.CSV
                         stack.Push(Internals.ParseToken(op.ToString(),true,table));
                         op.Clear();
                     }
-                    // apply a pending operator of equal or higher rank first
-                    if(ops.Count > 0 && ops.Peek() >= Operator.Divide)
+                    // apply every pending operator of equal or higher rank first
+                    while(ops.Count > 0 && ops.Peek() >= Operator.Divide)
                     {
                         ICSVValue right = stack.Pop();
                         ICSVValue left = stack.Pop();
@@ -259,8 +260,8 @@ namespace Cyberen.CSV
                         stack.Push(Internals.ParseToken(op.ToString(),true,table));
                         op.Clear();
                     }
-                    // apply a pending operator of equal or higher rank first
-                    if(ops.Count > 0 && ops.Peek() >= Operator.Equals)
+                    // apply every pending operator of equal or higher rank first
+                    while(ops.Count > 0 && ops.Peek() >= Operator.Equals)
                     {
                         ICSVValue right = stack.Pop();
                         ICSVValue left = stack.Pop();
@@ -275,8 +276,8 @@ namespace Cyberen.CSV
                         stack.Push(Internals.ParseToken(op.ToString(),true,table));
                         op.Clear();
                     }
-                    // apply a pending operator of equal or higher rank first
-                    if(ops.Count > 0 && ops.Peek() >= Operator.Modulus)
+                    // apply every pending operator of equal or higher rank first
+                    while(ops.Count > 0 && ops.Peek() >= Operator.Divide)
                     {
                         ICSVValue right = stack.Pop();
                         ICSVValue left = stack.Pop();
@@ -291,8 +292,8 @@ namespace Cyberen.CSV
                         stack.Push(Internals.ParseToken(op.ToString(),true,table));
                         op.Clear();
                     }
-                    // apply a pending operator of equal or higher rank first
-                    if(ops.Count > 0 && ops.Peek() >= Operator.LessThan)
+                    // apply every pending operator of equal or higher rank first
+                    while(ops.Count > 0 && ops.Peek() >= Operator.LessThan)
                     {
                         ICSVValue right = stack.Pop();
                         ICSVValue left = stack.Pop();
@@ -307,8 +308,8 @@ namespace Cyberen.CSV
                         stack.Push(Internals.ParseToken(op.ToString(),true,table));
                         op.Clear();
                     }
-                    // apply a pending operator of equal or higher rank first
-                    if(ops.Count > 0 && ops.Peek() >= Operator.GreaterThan)
+                    // apply every pending operator of equal or higher rank first
+                    while(ops.Count > 0 && ops.Peek() >= Operator.GreaterThan)
                     {
                         ICSVValue right = stack.Pop();
                         ICSVValue left = stack.Pop();

@@ -286,18 +286,16 @@ namespace Cyberen.CSV
         #region (Arthimetic)
 
         /// <summary>
-        /// This changes this instance in place and returns it, so every holder of the same
-        /// reference sees the new value.
+        /// This returns a new instance and leaves this one unchanged, as every operator does, so
+        /// a postfix ++ yields the old value and other holders of this reference keep it.
         /// </summary>
         private CSVNumber Increment()
         {
-            _Value++;
-            return this;
+            return new CSVNumber(_Value + 1);
         }
         private CSVNumber Decrement()
         {
-            _Value--;
-            return this;
+            return new CSVNumber(_Value - 1);
 
         }
 

@@ -194,10 +194,10 @@ namespace Cyberen.CSV
                 {
                     if (line[i] == '"')
                     {
-                        // A doubled quote writes one literal quote and leaves the quote state
-                        // unchanged. In "a""b" the two quotes in the middle become a single "
-                        // while the field stays quoted.
-                        if (i + 1 < line.Length && line[i + 1] == '"')
+                        // Inside quotes, a doubled quote writes one literal quote and leaves the
+                        // quote state unchanged. In "a""b" the two quotes in the middle become a
+                        // single " while the field stays quoted; an empty quoted field "" stays empty.
+                        if (quote && i + 1 < line.Length && line[i + 1] == '"')
                         {
                             i++;
                             sb.Append('"');

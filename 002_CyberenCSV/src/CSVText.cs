@@ -50,11 +50,11 @@ namespace Cyberen.CSV
 
         internal string ToCSVField(char fieldSeparator)
         {
-            // Quotes are added only for the separator or a line break. A value holding only a '"'
-            // has that quote doubled but gets no enclosing quotes, and Load treats a lone '"' as a
-            // quote toggle.
+            // Quotes are added for the separator, a quote or a line break; a quote inside is
+            // doubled, as Load reads it back.
             bool mustEncloseWithQuotes = 
                 Value.Contains(fieldSeparator) || 
+                Value.Contains('"') || 
                 Value.Contains('\r') || 
                 Value.Contains('\n');
             return (mustEncloseWithQuotes ? "\"" : "") + Value.Replace("\"", "\"\"") + (mustEncloseWithQuotes ? "\"" : "");

@@ -16,10 +16,10 @@ namespace Cyberen.CSV
             if (token == null || token.Length == 0)
                 return new CSVText("");
             CSVCellAddress address;
-            // The number check comes before the formula check, and decimal.TryParse uses the
-            // current culture. The same file can therefore give numbers on one machine and text on
-            // another.
-            if (decimal.TryParse(token, out decimal num) && parseValues)
+            // The number check comes before the formula check. Numbers are read with the
+            // invariant culture, as CSVNumber.ToString writes them, so a file reads the same on
+            // every machine.
+            if (decimal.TryParse(token, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out decimal num) && parseValues)
                 return new CSVNumber(num);
             if (token[0] == '=' && parseValues)
                 return new CSVFormula(token);

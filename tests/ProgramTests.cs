@@ -124,17 +124,23 @@ namespace Tests
             string server = Path.Combine(Home, "Server");
             string serverListe = Path.Combine(server, "Artikelnummern.csv");
             Directory.CreateDirectory(server);
-            File.WriteAllText(serverListe, "ArtikelNr;Kategorie;Hersteller;Modell\n90001;GPU;Nvidia;RTX\n");
+            File.WriteAllText(serverListe, "ArtikelNr;Kategorie;Hersteller;Modell\n90001;GPU;Nvidia;\n90002;GPU;AMD;RX\n");
             File.WriteAllText(Path.Combine(AppData, "Settings.xml"), "<Settings><DataPath>" + server + "</DataPath></Settings>");
 
             Settings.Reload();
             Assert.Equal(server, Settings.DataPath.FullName);
-            Assert.Equal("GPU", Settings.Artikelliste.Single().Kategorie);
+            Assert.Equal(new[] { "GPU", "GPU" }, Settings.Artikelliste.Select(a => a.Kategorie));
+            Assert.Equal(new[] { "", "RX" }, Settings.Artikelliste.Select(a => a.Modell));
 
-            File.WriteAllText(serverListe, "ArtikelNr;Kategorie;Hersteller;Modell\n90002;HDD;WD;Blue\n");
+            File.WriteAllText(serverListe, "ArtikelNr;Kategorie;Hersteller;Modell\n90003;HDD;WD;Blue\n");
             File.SetLastWriteTime(serverListe, DateTime.Now.AddDays(-2));
             Settings.Reload();
-            Assert.Equal("GPU", Settings.Artikelliste.Single().Kategorie);
+            Assert.Equal("90002", Settings.Artikelliste.Last().ArtikelNr);
+
+            string neu = Path.Combine(DataFolder, "Neu");
+            File.WriteAllText(Path.Combine(AppData, "Settings.xml"), "<Settings><DataPath>" + neu + "</DataPath></Settings>");
+            Settings.Reload();
+            Assert.True(Directory.Exists(neu));
         }
 
         [Fact]
@@ -221,6 +227,11 @@ namespace Tests
             modell.Text = "Core i7";
             Assert.Equal("10002", artikelNr.Text);
             Assert.Equal(new[] { "Core i5", "Core i7" }, modell.Items.Cast<string>());
+
+            // A new category whose first manufacturer is the one already shown still fills model and article.
+            hersteller.Text = "Kingston";
+            kategorie.Text = "RAM";
+            Assert.Equal(new[] { "Kingston", "Fury 16GB", "20001", "Fury 16GB" }, new[] { hersteller.Text, modell.Text, artikelNr.Text, zeile.HardwareKomponente.Modell });
 
             kategorie.Text = "GPU";
             Assert.Equal(new[] { "", "", "" }, new[] { hersteller.Text, modell.Text, artikelNr.Text });
@@ -362,6 +373,7 @@ namespace Tests
             Assert.Equal(0, MessageBoxEx.Show("Text"));
             Antworte(-1);
             Assert.Equal(-1, MessageBoxEx.Show("Text", "Titel", new[] { "A", "B", "C" }));
+            Assert.False((MessageBoxExFlags.Modal | MessageBoxExFlags.NoEscape).HasFlag(MessageBoxExFlags.NoClose));
         }
     }
 }

@@ -73,12 +73,17 @@ namespace Bribelia.Hardwarecheckliste
             }
             // Events are back on before the texts below are set, so each assignment cascades.
             // Setting Hersteller refills the ArtikelNr and Modell lists, so the Modell assignment
-            // after it sees the refilled list rather than the one cleared above.
+            // after it sees the refilled list rather than the one cleared above. A manufacturer
+            // equal to the current text raises no TextChanged, so its handler is called directly.
             this.DoEvents = true;
 
             // An empty list gives an empty text instead of keeping the old value.
             this.ArtikelNr.Text = this.ArtikelNr.Items.Count > 0 ? this.ArtikelNr.Items[0].ToString() : "";
-            this.Hersteller.Text = this.Hersteller.Items.Count > 0 ? this.Hersteller.Items[0].ToString() : "";
+            var hersteller = this.Hersteller.Items.Count > 0 ? this.Hersteller.Items[0].ToString() : "";
+            if (this.Hersteller.Text == hersteller)
+                this.Hersteller_TextChanged(this.Hersteller, EventArgs.Empty);
+            else
+                this.Hersteller.Text = hersteller;
             this.Modell.Text = this.Modell.Items.Count > 0 ? this.Modell.Items[0].ToString() : "";
 
             this.HasUnsavedChanges = true;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
@@ -63,15 +64,14 @@ namespace Bribelia.Hardwarecheckliste
             {
                 // Throws when the attribute is missing or not a parseable date, for example after
                 // loading XML without Assemblierungsdatum.
-                return DateTime.Parse(_Assemblierungsdatum);
+                return DateTime.ParseExact(_Assemblierungsdatum, "dd.MM.yyyy", CultureInfo.InvariantCulture);
             }
 
             set
             {
-                // Stored as dd.MM.yyyy regardless of culture, e.g. "02.10.2012"; the getter parses
-                // it with the current culture, so the round trip relies on a culture that reads
-                // this order.
-                _Assemblierungsdatum = string.Format("{0:dd}.{0:MM}.{0:yyyy}", value);
+                // Stored as dd.MM.yyyy regardless of culture, e.g. "02.10.2012", and the getter
+                // reads it back in that same order.
+                _Assemblierungsdatum = string.Format(CultureInfo.InvariantCulture, "{0:dd}.{0:MM}.{0:yyyy}", value);
             }
         }
 

@@ -8,6 +8,6 @@ namespace Bribelia.Hardwarecheckliste
 		None = 0,
 		Modal = 1,
 		NoEscape = 2,
-		NoClose = 3,
+		NoClose = 4,
 	}
 }

@@ -27,8 +27,6 @@ namespace Bribelia.Hardwarecheckliste
 
 			if (!appData.Exists)
 				appData.Create();
-			if (!DataPath.Exists)
-				DataPath.Create();
 			
 			var settings = new FileInfo(Path.Combine(appData.FullName, "Settings.xml"));
 
@@ -43,6 +41,10 @@ namespace Bribelia.Hardwarecheckliste
 					DataPath = new DirectoryInfo(pathNode.InnerText);
 				}
 			}
+
+			// The data folder in force, the one from Settings.xml too, is created here.
+			if (!DataPath.Exists)
+				DataPath.Create();
 
 			// The data folder from Settings.xml, a shared folder for example, holds the master copy.
 			var csvServer = new FileInfo(Path.Combine(DataPath.FullName, "Artikelnummern.csv"));
@@ -61,10 +63,12 @@ namespace Bribelia.Hardwarecheckliste
 				{
 					try
 					{
+						// Past the last row the article number is null and ends the list; an empty
+						// last field, such as a missing model, is left unset by Load and reads as "".
 						var nr = table.GetCell(i, 1).ToString();
-						var kat = table.GetCell(i, 2).ToString();
-						var her = table.GetCell(i, 3).ToString();
-						var mod = table.GetCell(i, 4).ToString();
+						var kat = table.GetCell(i, 2)?.ToString() ?? "";
+						var her = table.GetCell(i, 3)?.ToString() ?? "";
+						var mod = table.GetCell(i, 4)?.ToString() ?? "";
 						Artikelliste.Add(new Artikel { ArtikelNr = nr, Kategorie = kat, Hersteller = her, Modell = mod });
 						i++;
 					}

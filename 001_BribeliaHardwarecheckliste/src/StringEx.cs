@@ -20,6 +20,7 @@ namespace Bribelia.Hardwarecheckliste
                     case '\\':
                     case '?':
                     case '|':
+                    case '*':
                         builder.AppendFormat("%{0:x2}", (int)c);
                         break;
 

@@ -222,7 +222,7 @@ namespace Cyberen.CSV
                 }
                 // The root degree is cast to int first, so a degree of 2.9 becomes 2. A degree of
                 // zero gives 1/0, which is positive infinity for doubles rather than an exception.
-                p = ((double)1) / ((int)p);
+                p = 1.0 / (int)p;
                 
                 return (CSVNumber)Math.Pow(b, p);
             };

@@ -28,8 +28,7 @@ namespace Cyberen.CSV
                 }
                 else if(value is decimal)
                 {
-                    decimal val_cast = (decimal) value;
-                    _Value = val_cast;
+                    _Value = (decimal) value;
                 }
                 else
                 {
@@ -283,7 +282,7 @@ namespace Cyberen.CSV
             return _Value.CompareTo(casted._Value);
         }
 
-        #region (Arthimetic)
+        #region Arithmetic
 
         /// <summary>
         /// This returns a new instance and leaves this one unchanged, as every operator does, so
@@ -658,8 +657,8 @@ namespace Cyberen.CSV
         }
 
         /// <summary>
-        /// The operand object itself is mutated and returned, not copied, so x++ also changes any
-        /// other variable that refers to the same CSVNumber.
+        /// A new CSVNumber is returned and the operand is left unchanged, so x++ does not change
+        /// other variables that refer to the same CSVNumber.
         /// </summary>
         public static CSVNumber operator ++(CSVNumber a)
         {

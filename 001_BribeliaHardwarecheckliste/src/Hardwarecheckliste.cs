@@ -97,7 +97,7 @@ namespace Bribelia.Hardwarecheckliste
             // = 'L'; with month and day padded and a fixed counter of 001, 2 Oct 2012 yields
             // "L1002001".
             Seriennummer = string.Format("{0}{1:00}{2:00}{3:000}",
-                 (char)((int)'A' + DateTime.Now.Year % 100 - 1), DateTime.Now.Month, DateTime.Now.Day, 1);
+                 (char)('A' + DateTime.Now.Year % 100 - 1), DateTime.Now.Month, DateTime.Now.Day, 1);
             // Throws when USERNAME is not set, because ToUpper is called on null.
             Assemblierer = Environment.GetEnvironmentVariable("USERNAME").ToUpper();
             Kunde = "Regallager";

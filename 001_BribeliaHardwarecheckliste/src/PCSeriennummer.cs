@@ -31,7 +31,6 @@ namespace Bribelia.Hardwarecheckliste
 
         public static DateTime ToDate(string sn)
         {
-            int _;
             return ToDate(sn, out _);
         }
     }

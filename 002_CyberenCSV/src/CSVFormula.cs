@@ -83,12 +83,14 @@ namespace Cyberen.CSV
         }
         
         /// <summary>
-        /// Remaining operators are applied from the top of the stack down, so later operators
-        /// bind first among those still pending.
+        /// Pending operators of the given rank or higher are applied from the top of the stack
+        /// down, so later operators bind first among those still pending; the default rank applies
+        /// them all. A leading operator such as "-5" has fewer than two operands, so Pop throws
+        /// InvalidOperationException.
         /// </summary>
-        private static void ApplyPendingOperators(Stack<ICSVValue> stack, Stack<Operator> ops)
+        private static void ApplyPendingOperators(Stack<ICSVValue> stack, Stack<Operator> ops, Operator rank = Operator.LessThan)
         {
-            while(ops.Count > 0)
+            while(ops.Count > 0 && ops.Peek() >= rank)
             {
                 ICSVValue right = stack.Pop();
                 ICSVValue left = stack.Pop();
@@ -195,14 +197,7 @@ namespace Cyberen.CSV
                         op.Clear();
                     }
                     // apply every pending operator of equal or higher rank first
-                    while(ops.Count > 0 && ops.Peek() >= Operator.Add)
-                    {
-                        // A leading operator such as "-5" has fewer than two operands, so Pop
-                        // throws InvalidOperationException.
-                        ICSVValue right = stack.Pop();
-                        ICSVValue left = stack.Pop();
-                        stack.Push(ApplyOperator(left,right,ops.Pop()));
-                    }
+                    ApplyPendingOperators(stack,ops,Operator.Add);
                     ops.Push(Operator.Add);
                 }
                 else if(formula[i] == '-')
@@ -213,12 +208,7 @@ namespace Cyberen.CSV
                         op.Clear();
                     }
                     // apply every pending operator of equal or higher rank first
-                    while(ops.Count > 0 && ops.Peek() >= Operator.Add)
-                    {
-                        ICSVValue right = stack.Pop();
-                        ICSVValue left = stack.Pop();
-                        stack.Push(ApplyOperator(left,right,ops.Pop()));
-                    }
+                    ApplyPendingOperators(stack,ops,Operator.Add);
                     ops.Push(Operator.Subtract);
                 }
                 else if(formula[i] == '*')
@@ -229,12 +219,7 @@ namespace Cyberen.CSV
                         op.Clear();
                     }
                     // apply every pending operator of equal or higher rank first
-                    while(ops.Count > 0 && ops.Peek() >= Operator.Divide)
-                    {
-                        ICSVValue right = stack.Pop();
-                        ICSVValue left = stack.Pop();
-                        stack.Push(ApplyOperator(left,right,ops.Pop()));
-                    }
+                    ApplyPendingOperators(stack,ops,Operator.Divide);
                     ops.Push(Operator.Multiply);
                 }
                 else if(formula[i] == '/')
@@ -245,12 +230,7 @@ namespace Cyberen.CSV
                         op.Clear();
                     }
                     // apply every pending operator of equal or higher rank first
-                    while(ops.Count > 0 && ops.Peek() >= Operator.Divide)
-                    {
-                        ICSVValue right = stack.Pop();
-                        ICSVValue left = stack.Pop();
-                        stack.Push(ApplyOperator(left,right,ops.Pop()));
-                    }
+                    ApplyPendingOperators(stack,ops,Operator.Divide);
                     ops.Push(Operator.Divide);
                 }
                 else if(formula[i] == '=')
@@ -261,12 +241,7 @@ namespace Cyberen.CSV
                         op.Clear();
                     }
                     // apply every pending operator of equal or higher rank first
-                    while(ops.Count > 0 && ops.Peek() >= Operator.Equals)
-                    {
-                        ICSVValue right = stack.Pop();
-                        ICSVValue left = stack.Pop();
-                        stack.Push(ApplyOperator(left,right,ops.Pop()));
-                    }
+                    ApplyPendingOperators(stack,ops,Operator.Equals);
                     ops.Push(Operator.Equals);
                 }
                 else if(formula[i] == '%')
@@ -277,12 +252,7 @@ namespace Cyberen.CSV
                         op.Clear();
                     }
                     // apply every pending operator of equal or higher rank first
-                    while(ops.Count > 0 && ops.Peek() >= Operator.Divide)
-                    {
-                        ICSVValue right = stack.Pop();
-                        ICSVValue left = stack.Pop();
-                        stack.Push(ApplyOperator(left,right,ops.Pop()));
-                    }
+                    ApplyPendingOperators(stack,ops,Operator.Divide);
                     ops.Push(Operator.Modulus);
                 }
                 else if(formula[i] == '<')
@@ -293,12 +263,7 @@ namespace Cyberen.CSV
                         op.Clear();
                     }
                     // apply every pending operator of equal or higher rank first
-                    while(ops.Count > 0 && ops.Peek() >= Operator.LessThan)
-                    {
-                        ICSVValue right = stack.Pop();
-                        ICSVValue left = stack.Pop();
-                        stack.Push(ApplyOperator(left,right,ops.Pop()));
-                    }
+                    ApplyPendingOperators(stack,ops,Operator.LessThan);
                     ops.Push(Operator.LessThan);
                 }
                 else if(formula[i] == '>')
@@ -309,12 +274,7 @@ namespace Cyberen.CSV
                         op.Clear();
                     }
                     // apply every pending operator of equal or higher rank first
-                    while(ops.Count > 0 && ops.Peek() >= Operator.GreaterThan)
-                    {
-                        ICSVValue right = stack.Pop();
-                        ICSVValue left = stack.Pop();
-                        stack.Push(ApplyOperator(left,right,ops.Pop()));
-                    }
+                    ApplyPendingOperators(stack,ops,Operator.GreaterThan);
                     ops.Push(Operator.GreaterThan);
                 }
                 else if(formula[i] == '\"')
